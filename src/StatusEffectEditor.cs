@@ -9,6 +9,7 @@ public class StatusEffectEditor : Editor {
 
 	public override void OnInspectorGUI() {
 		script = (StatusEffect)target;
+		Undo.RecordObject(script, "Edit Status Effect");
 
 		// Activation mode is drawn only for child effects, so for a non-child the stored mode
 		// keeps whatever value it last had.

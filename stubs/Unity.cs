@@ -50,6 +50,11 @@ namespace UnityEditor {
 		}
 	}
 
+	public static class Undo {
+		public static void RecordObject(Object obj, string name) {
+		}
+	}
+
 	public static class EditorStyles {
 		public static GUIStyle boldLabel = new GUIStyle();
 	}
